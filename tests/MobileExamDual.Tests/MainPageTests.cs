@@ -1,5 +1,6 @@
 using Xamarin.Forms;
 using Xunit;
+using ZXing.Net.Mobile.Forms;
 
 public class MainPageTests
 {
@@ -11,4 +12,14 @@ public class MainPageTests
 
     [Fact]
     public void StartShowsWelcome() => Assert.Equal((true, false), Shown());
+
+    [Fact]
+    public void ScanOpensExam()
+    {
+        View<Button>("ScanBtn").SendClicked();
+        ((ZXingScannerPage)phone.CurrentPage).Scan("http://localhost/ujian/1");
+        Device.RunQueue();
+        Assert.Equal("http://localhost/ujian/1", View<WebView>("ExamView").Source);
+        Assert.Equal((false, true), Shown());
+    }
 }
