@@ -22,4 +22,16 @@ public class MainPageTests
         Assert.Equal("http://localhost/ujian/1", View<WebView>("ExamView").Source);
         Assert.Equal((false, true), Shown());
     }
+
+    [Theory]
+    [InlineData("Ya", true)]
+    [InlineData("Tidak", false)]
+    public void BackAsks(string answer, bool welcome)
+    {
+        ScanOpensExam();
+        System.Console.SetIn(new System.IO.StringReader(answer));
+        phone.SendBackButtonPressed();
+        Device.RunQueue();
+        Assert.Equal((welcome, !welcome), Shown());
+    }
 }
