@@ -48,6 +48,7 @@ namespace Xamarin.Forms
         readonly Stack<Page> pages = new();
         public NavigationPage(Page root) => PushAsync(root);
         public Page CurrentPage => pages.Peek();
+
         public Task PushAsync(Page page)
         {
             page.Navigation = this;
