@@ -1,7 +1,6 @@
 // Stand-in for Xamarin.Forms (not served): what MainPage, App, the phone and tests call.
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 
@@ -85,8 +84,7 @@ namespace Xamarin.Forms.Xaml
         {
             foreach (var attribute in element.Attributes())
             {
-                if (attribute.Name.LocalName == "Name" && page.names.TryAdd(attribute.Value, view))
-                    page.GetType().GetField(attribute.Value, BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(page, view);
+                if (attribute.Name.LocalName == "Name") page.names.TryAdd(attribute.Value, view);
                 if (attribute.Name == "Text") ((dynamic)view).Text = attribute.Value;
                 if (attribute.Name == "Clicked") ((Button)view).Clicked += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), page, attribute.Value);
             }

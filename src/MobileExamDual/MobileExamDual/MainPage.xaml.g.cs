@@ -12,6 +12,10 @@ namespace MobileExamDua
         private void InitializeComponent()
         {
             Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(MainPage));
+            Welcome = this.FindByName<Grid>("Welcome");
+            ExamContainer = this.FindByName<Grid>("ExamContainer");
+            LabelResult = this.FindByName<Label>("LabelResult");
+            ExamView = this.FindByName<WebView>("ExamView");
         }
     }
 }
