@@ -26,9 +26,9 @@ namespace Xamarin.Forms
 
     public class Page : VisualElement
     {
-        internal Dictionary<string, VisualElement> names = new();
+        internal Dictionary<string, object> names = new();
         public NavigationPage Navigation { get; internal set; }
-        public T FindByName<T>(string name) => (T)(object)names.GetValueOrDefault(name);
+        public T FindByName<T>(string name) => (T)names.GetValueOrDefault(name);
 
         public Task<bool> DisplayAlert(string title, string message, string accept, string cancel)
         {
